@@ -1437,4 +1437,121 @@ namespace AxSTPadCaptLib
 		
 
 	}
+	
+	/// <summary>
+	/// Receives the control's events on its connection point and hands each one, as its event
+	/// object, to the parent's RaiseOn method.
+	/// </summary>
+	[ClassInterface(ClassInterfaceType.None)]
+	public class AxSTPadCaptEventMulticaster : STPadCaptLib._DSTPadCaptEvents
+	{
+		private AxSTPadCapt parent;
+		
+		public AxSTPadCaptEventMulticaster(AxSTPadCapt parent)
+		{
+			this.parent = parent;
+		}
+		
+		public virtual void SensorHotSpotPressed(int nHotSpotId)
+		{
+			_DSTPadCaptEvents_SensorHotSpotPressedEvent e = new _DSTPadCaptEvents_SensorHotSpotPressedEvent(nHotSpotId);
+			parent.RaiseOnSensorHotSpotPressed(parent, e);
+		}
+		
+		public virtual void DeviceDisconnected(int nIndex)
+		{
+			_DSTPadCaptEvents_DeviceDisconnectedEvent e = new _DSTPadCaptEvents_DeviceDisconnectedEvent(nIndex);
+			parent.RaiseOnDeviceDisconnected(parent, e);
+		}
+		
+		public virtual void SensorTimeoutOccured(int nPointsCount)
+		{
+			_DSTPadCaptEvents_SensorTimeoutOccuredEvent e = new _DSTPadCaptEvents_SensorTimeoutOccuredEvent(nPointsCount);
+			parent.RaiseOnSensorTimeoutOccured(parent, e);
+		}
+		
+		public virtual void DisplayScrollPosChanged(int nXPos, int nYPos)
+		{
+			_DSTPadCaptEvents_DisplayScrollPosChangedEvent e = new _DSTPadCaptEvents_DisplayScrollPosChangedEvent(nXPos, nYPos);
+			parent.RaiseOnDisplayScrollPosChanged(parent, e);
+		}
+		
+		public virtual void SignatureDataReceived(int nXPos, int nYPos, int nPressure, int nTimestamp)
+		{
+			_DSTPadCaptEvents_SignatureDataReceivedEvent e = new _DSTPadCaptEvents_SignatureDataReceivedEvent(nXPos, nYPos, nPressure, nTimestamp);
+			parent.RaiseOnSignatureDataReceived(parent, e);
+		}
+	}
+	
+	public delegate void _DSTPadCaptEvents_SensorHotSpotPressedEventHandler(object sender, _DSTPadCaptEvents_SensorHotSpotPressedEvent e);
+	
+	public class _DSTPadCaptEvents_SensorHotSpotPressedEvent
+	{
+		public int nHotSpotId;
+		
+		public _DSTPadCaptEvents_SensorHotSpotPressedEvent(int nHotSpotId)
+		{
+			this.nHotSpotId = nHotSpotId;
+		}
+	}
+	
+	public delegate void _DSTPadCaptEvents_DeviceDisconnectedEventHandler(object sender, _DSTPadCaptEvents_DeviceDisconnectedEvent e);
+	
+	public class _DSTPadCaptEvents_DeviceDisconnectedEvent
+	{
+		public int nIndex;
+		
+		public _DSTPadCaptEvents_DeviceDisconnectedEvent(int nIndex)
+		{
+			this.nIndex = nIndex;
+		}
+	}
+	
+	public delegate void _DSTPadCaptEvents_SensorTimeoutOccuredEventHandler(object sender, _DSTPadCaptEvents_SensorTimeoutOccuredEvent e);
+	
+	public class _DSTPadCaptEvents_SensorTimeoutOccuredEvent
+	{
+		public int nPointsCount;
+		
+		public _DSTPadCaptEvents_SensorTimeoutOccuredEvent(int nPointsCount)
+		{
+			this.nPointsCount = nPointsCount;
+		}
+	}
+	
+	public delegate void _DSTPadCaptEvents_DisplayScrollPosChangedEventHandler(object sender, _DSTPadCaptEvents_DisplayScrollPosChangedEvent e);
+	
+	public class _DSTPadCaptEvents_DisplayScrollPosChangedEvent
+	{
+		public int nXPos;
+		
+		public int nYPos;
+		
+		public _DSTPadCaptEvents_DisplayScrollPosChangedEvent(int nXPos, int nYPos)
+		{
+			this.nXPos = nXPos;
+			this.nYPos = nYPos;
+		}
+	}
+	
+	public delegate void _DSTPadCaptEvents_SignatureDataReceivedEventHandler(object sender, _DSTPadCaptEvents_SignatureDataReceivedEvent e);
+	
+	public class _DSTPadCaptEvents_SignatureDataReceivedEvent
+	{
+		public int nXPos;
+		
+		public int nYPos;
+		
+		public int nPressure;
+		
+		public int nTimestamp;
+		
+		public _DSTPadCaptEvents_SignatureDataReceivedEvent(int nXPos, int nYPos, int nPressure, int nTimestamp)
+		{
+			this.nXPos = nXPos;
+			this.nYPos = nYPos;
+			this.nPressure = nPressure;
+			this.nTimestamp = nTimestamp;
+		}
+	}
 }

@@ -53,4 +53,35 @@ namespace STPadCaptLib
     
     [ComVisibleAttribute(false)]
     public delegate void _DSTPadCaptEvents_SignatureDataReceivedEventHandler(int nXPos, int nYPos, int nPressure, int nTimestamp);
+    
+    /// <summary>
+    /// The coclass interface: it carries the dispatch interface's GUID, and CoClass makes
+    /// new STPadCapt() create an STPadCaptClass, the control itself.
+    /// </summary>
+    [ComImport()]
+    [Guid("DBCB0876-0133-4C3A-975D-2463747AC408")]
+    [CoClass(typeof(STPadCaptClass))]
+    public interface STPadCapt : _DSTPadCapt, _DSTPadCaptEvents_Event
+    {
+    }
+    
+    /// <summary>
+    /// The managed events of _DSTPadCaptEvents. ComEventInterface names the provider that the
+    /// runtime creates with the control when a handler is added or removed.
+    /// </summary>
+    [ComEventInterface(typeof(_DSTPadCaptEvents), typeof(_DSTPadCaptEvents_EventProvider))]
+    [TypeLibType(16)]
+    [ComVisibleAttribute(false)]
+    public interface _DSTPadCaptEvents_Event
+    {
+        event _DSTPadCaptEvents_SensorHotSpotPressedEventHandler SensorHotSpotPressed;
+        
+        event _DSTPadCaptEvents_DeviceDisconnectedEventHandler DeviceDisconnected;
+        
+        event _DSTPadCaptEvents_SensorTimeoutOccuredEventHandler SensorTimeoutOccured;
+        
+        event _DSTPadCaptEvents_DisplayScrollPosChangedEventHandler DisplayScrollPosChanged;
+        
+        event _DSTPadCaptEvents_SignatureDataReceivedEventHandler SignatureDataReceived;
+    }
 }
