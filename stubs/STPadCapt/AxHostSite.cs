@@ -23,14 +23,14 @@ namespace Stubs
             typeof(AxHost).GetField("instance", Instance).SetValue(host, control);
             typeof(AxHost).GetMethod("AttachInterfaces", Instance).Invoke(host, null);
             typeof(AxHost).GetMethod("CreateSink", Instance).Invoke(host, null);
+            Guid events = typeof(_DSTPadCaptEvents).GUID;
+            IConnectionPoint connectionPoint;
+            control.FindConnectionPoint(ref events, out connectionPoint);
             foreach (FieldInfo field in host.GetType().GetFields(Instance))
             {
                 _DSTPadCaptEvents sink = field.GetValue(host) as _DSTPadCaptEvents;
                 if (sink == null)
                     continue;
-                Guid events = typeof(_DSTPadCaptEvents).GUID;
-                IConnectionPoint connectionPoint;
-                control.FindConnectionPoint(ref events, out connectionPoint);
                 int cookie;
                 connectionPoint.Advise(sink, out cookie);
             }

@@ -164,12 +164,8 @@ namespace Stubs
             return 0;
         }
 
-        private int AddPdfImage(int nPage, int nLeft, int nTop, Bitmap image)
+        private int AddPdfImage(PdfPage page, int nLeft, int nTop, Bitmap image)
         {
-            int error;
-            PdfPage page = Page(nPage, 0, out error);
-            if (page == null)
-                return error;
             page.Images.Add(nextPdfImageId, new KeyValuePair<Point, Bitmap>(new Point(nLeft, nTop), image));
             return nextPdfImageId++;
         }
@@ -178,19 +174,21 @@ namespace Stubs
         public int PDFAddImage(int nPage, int nLeft, int nTop, int nImageHandle)
         {
             int error;
-            if (Page(nPage, 0, out error) == null)
+            PdfPage page = Page(nPage, 0, out error);
+            if (page == null)
                 return error;
             RecordedHandles.Add(nImageHandle);
-            return AddPdfImage(nPage, nLeft, nTop, null);
+            return AddPdfImage(page, nLeft, nTop, null);
         }
 
         public int PDFAddImageFromFile(int nPage, int nLeft, int nTop, string bstrPath)
         {
             int error;
-            if (Page(nPage, 0, out error) == null)
+            PdfPage page = Page(nPage, 0, out error);
+            if (page == null)
                 return error;
             Bitmap image = Load(bstrPath);
-            return image == null ? ErrFile : AddPdfImage(nPage, nLeft, nTop, image);
+            return image == null ? ErrFile : AddPdfImage(page, nLeft, nTop, image);
         }
 
         public int PDFRemoveImage(int nPage, int nId)

@@ -85,7 +85,7 @@ namespace Stubs
                 Array.Copy(data, 16, iv, 0, 16);
                 using (Aes aes = PasswordAes(password, salt, iv))
                 using (ICryptoTransform decryptor = aes.CreateDecryptor())
-                    return PublicKey(decryptor.TransformFinalBlock(data, 32, data.Length - 32));
+                    return KeyFromXml(decryptor.TransformFinalBlock(data, 32, data.Length - 32));
             }
             catch (CryptographicException)
             {
@@ -93,7 +93,7 @@ namespace Stubs
             }
         }
 
-        private static RSACryptoServiceProvider PublicKey(byte[] xml)
+        private static RSACryptoServiceProvider KeyFromXml(byte[] xml)
         {
             if (xml == null)
                 return null;
@@ -262,7 +262,7 @@ namespace Stubs
         {
             if (open == null)
                 return ErrNoPad;
-            RSACryptoServiceProvider key = PublicKey(Bytes(vaCert));
+            RSACryptoServiceProvider key = KeyFromXml(Bytes(vaCert));
             if (key == null)
                 return ErrData;
             encryptionKey = key;

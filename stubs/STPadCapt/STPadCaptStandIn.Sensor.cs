@@ -49,6 +49,12 @@ namespace Stubs
             get { return new Rectangle(0, 0, open.DisplayWidth, open.DisplayHeight); }
         }
 
+        /// <summary>Where pen points are captured: the sign rect, or the whole display when none is set.</summary>
+        private Rectangle SignArea
+        {
+            get { return signRect.IsEmpty ? Display : signRect; }
+        }
+
         /// <summary>
         /// A person touches the open pad at x, y (display pixels) with this pressure; 0 lifts the
         /// pen. A touch that starts on an active hotspot presses it; with pen scrolling on, a drag in
@@ -81,7 +87,7 @@ namespace Stubs
                 ScrollBy(previous.X - x, previous.Y - y);
                 return;
             }
-            Rectangle rect = signRect.IsEmpty ? Display : signRect;
+            Rectangle rect = SignArea;
             if (!capturing || !rect.Contains(x, y))
                 return;
             PenPoint point = new PenPoint { X = x * open.SensorWidth / open.DisplayWidth, Y = y * open.SensorHeight / open.DisplayHeight, Pressure = pressure, Time = clock - captureStart };

@@ -36,7 +36,7 @@ namespace Stubs
         {
             if (open == null)
                 return ErrNoPad;
-            Rectangle rect = signRect.IsEmpty ? Display : signRect;
+            Rectangle rect = SignArea;
             signRegion = new Rectangle(rect.X * open.SensorWidth / open.DisplayWidth, rect.Y * open.SensorHeight / open.DisplayHeight,
                 rect.Width * open.SensorWidth / open.DisplayWidth, rect.Height * open.SensorHeight / open.DisplayHeight);
             displayBeforeCapture = new Bitmap(open.Stores[0]);
