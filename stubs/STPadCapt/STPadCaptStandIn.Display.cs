@@ -416,12 +416,11 @@ namespace Stubs
             return values;
         }
 
-        /// <summary>bstrSlideList lists slide numbers (0 is the first standby image), separated by ';'.</summary>
-        private int ConfigSlideShow(string bstrSlideList, int[] durations)
+        /// <summary>order lists slide numbers (0 is the first standby image), as ParseList reads them from a list separated by ';'.</summary>
+        private int ConfigSlideShow(int[] order, int[] durations)
         {
             if (open == null)
                 return ErrNoPad;
-            int[] order = ParseList(bstrSlideList);
             if (order == null || durations == null || order.Length == 0 || durations.Length != order.Length || Array.Exists(durations, d => d < 0))
                 return ErrArgument;
             if (Array.Exists(order, slide => slide < 0 || slide >= open.StandbySlides.Count))
@@ -434,12 +433,12 @@ namespace Stubs
         public int DisplayConfigSlideShow(string bstrSlideList, int nDuration)
         {
             int[] order = ParseList(bstrSlideList);
-            return ConfigSlideShow(bstrSlideList, order == null ? null : Array.ConvertAll(order, slide => nDuration));
+            return ConfigSlideShow(order, order == null ? null : Array.ConvertAll(order, slide => nDuration));
         }
 
         public int DisplayConfigSlideShowEx(string bstrSlideList, string bstrDurationList)
         {
-            return ConfigSlideShow(bstrSlideList, ParseList(bstrDurationList));
+            return ConfigSlideShow(ParseList(bstrSlideList), ParseList(bstrDurationList));
         }
 
         /// <summary>The id is a hash of the standby slides and the slide show, so it changes with either.</summary>

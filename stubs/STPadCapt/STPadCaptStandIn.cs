@@ -119,13 +119,10 @@ namespace Stubs
         public int DeviceSetComPort(string bstrPortList)
         {
             portFilter.Clear();
-            foreach (string port in (bstrPortList ?? "").Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                int number;
-                if (!int.TryParse(port, out number))
-                    return ErrArgument;
-                portFilter.Add(number);
-            }
+            int[] ports = ParseList(bstrPortList);
+            if (ports == null)
+                return ErrArgument;
+            portFilter.AddRange(ports);
             return portFilter.Count;
         }
 
