@@ -461,14 +461,13 @@ namespace AxSTPadCaptLib
 			// direct call. Invoking through reflection with Type.Missing lets COM interop pass it
 			// as "parameter not supplied", so the control applies its own default. The array
 			// length must equal the declared parameter count.
-			Object[] _temp_args = new Object[]{
-				(object) bstrPath, Type.Missing};
-			Object[] args = _temp_args;
-			System.Type _temp_type = typeof(STPadCaptLib._DSTPadCapt);
-			System.Reflection.MethodInfo _temp_result = _temp_type.GetMethod("ControlSetLogDirectory");
+			Object[] args = new Object[]{
+				bstrPath, Type.Missing};
+			System.Type type = typeof(STPadCaptLib._DSTPadCapt);
+			System.Reflection.MethodInfo method = type.GetMethod("ControlSetLogDirectory");
 			// An exception thrown by the control surfaces here wrapped in
 			// TargetInvocationException. The overload that calls directly throws it unwrapped.
-			int returnValue = (int) _temp_result.Invoke(this.ocx, args);
+			int returnValue = (int) method.Invoke(this.ocx, args);
 			return returnValue;
 		}
 		
@@ -708,9 +707,8 @@ namespace AxSTPadCaptLib
 		{
 			if( ocx == null )
 				throw new AxHost.InvalidActiveXStateException("PDFGetWidth", AxHost.ActiveXInvokeKind.MethodInvoke);
-			// The interface result is cast to double before returning. Callers get the width in
-			// the unit chosen by nUnit.
-			double returnValue = (double) ocx.PDFGetWidth(nPage, nUnit);
+			// Callers get the width in the unit chosen by nUnit.
+			double returnValue = ocx.PDFGetWidth(nPage, nUnit);
 			return returnValue;
 		}
 		
@@ -718,7 +716,7 @@ namespace AxSTPadCaptLib
 		{
 			if( ocx == null )
 				throw new AxHost.InvalidActiveXStateException("PDFGetHeight", AxHost.ActiveXInvokeKind.MethodInvoke);
-			double returnValue = (double) ocx.PDFGetHeight(nPage, nUnit);
+			double returnValue = ocx.PDFGetHeight(nPage, nUnit);
 			return returnValue;
 		}
 		
@@ -895,12 +893,11 @@ namespace AxSTPadCaptLib
 				throw new AxHost.InvalidActiveXStateException("DeviceOpen", AxHost.ActiveXInvokeKind.MethodInvoke);
 			// Reflection with Type.Missing leaves bEraseDisplay unsupplied, so the control's
 			// default applies. Prefer the two-argument overload when the erase behaviour matters.
-			Object[] _temp_args = new Object[]{
-				(object) nIndex, Type.Missing};
-			Object[] args = _temp_args;
-			System.Type _temp_type = typeof(STPadCaptLib._DSTPadCapt);
-			System.Reflection.MethodInfo _temp_result = _temp_type.GetMethod("DeviceOpen");
-			int returnValue = (int) _temp_result.Invoke(this.ocx, args);
+			Object[] args = new Object[]{
+				nIndex, Type.Missing};
+			System.Type type = typeof(STPadCaptLib._DSTPadCapt);
+			System.Reflection.MethodInfo method = type.GetMethod("DeviceOpen");
+			int returnValue = (int) method.Invoke(this.ocx, args);
 			return returnValue;
 		}
 		
@@ -1026,12 +1023,11 @@ namespace AxSTPadCaptLib
 				throw new AxHost.InvalidActiveXStateException("DisplaySetTextInRect", AxHost.ActiveXInvokeKind.MethodInvoke);
 			// Six arguments plus Type.Missing for the optional seventh, nOptions. The array order
 			// must match the interface's parameter order exactly.
-			Object[] _temp_args = new Object[]{
-				(object) nLeft, (object) nTop, (object) nWidth, (object) nHeight, (object) nAlignment, (object) bstrText, Type.Missing};
-			Object[] args = _temp_args;
-			System.Type _temp_type = typeof(STPadCaptLib._DSTPadCapt);
-			System.Reflection.MethodInfo _temp_result = _temp_type.GetMethod("DisplaySetTextInRect");
-			int returnValue = (int) _temp_result.Invoke(this.ocx, args);
+			Object[] args = new Object[]{
+				nLeft, nTop, nWidth, nHeight, nAlignment, bstrText, Type.Missing};
+			System.Type type = typeof(STPadCaptLib._DSTPadCapt);
+			System.Reflection.MethodInfo method = type.GetMethod("DisplaySetTextInRect");
+			int returnValue = (int) method.Invoke(this.ocx, args);
 			return returnValue;
 		}
 		
@@ -1065,12 +1061,11 @@ namespace AxSTPadCaptLib
 				throw new AxHost.InvalidActiveXStateException("SignatureCancel", AxHost.ActiveXInvokeKind.MethodInvoke);
 			// The only argument, nErase, is optional. Type.Missing lets the control choose its
 			// default erase behaviour.
-			Object[] _temp_args = new Object[]{
+			Object[] args = new Object[]{
 				Type.Missing};
-			Object[] args = _temp_args;
-			System.Type _temp_type = typeof(STPadCaptLib._DSTPadCapt);
-			System.Reflection.MethodInfo _temp_result = _temp_type.GetMethod("SignatureCancel");
-			int returnValue = (int) _temp_result.Invoke(this.ocx, args);
+			System.Type type = typeof(STPadCaptLib._DSTPadCapt);
+			System.Reflection.MethodInfo method = type.GetMethod("SignatureCancel");
+			int returnValue = (int) method.Invoke(this.ocx, args);
 			return returnValue;
 		}
 		
